@@ -1,0 +1,7 @@
+namespace CylaLor
+{
+    internal class UIContants
+    {
+        public static string ConnectionStringAccess = System.Configuration.ConfigurationSettings.AppSettings["ConnectionStringAccess"];
+    }
+}
