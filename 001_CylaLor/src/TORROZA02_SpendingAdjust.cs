@@ -1,11 +1,51 @@
 using System;
 using System.Windows.Forms;
 using GRM.UTL;
+using CylaLor.DataAccess;
 
 namespace CylaLor
 {
     public partial class TORROZA02_SpendingAdjust : Form
     {
+        #region Member
+
+        private ABCDDB db = new ABCDDB();
+        private eScreenMode m_screenMode = eScreenMode.Idle;
+
+        #endregion
+
+        public TORROZA02_SpendingAdjust()
+        {
+            InitializeComponent();
+        }
+
+        private void TORROZA02_SpendingAdjust_Load(object sender, EventArgs e)
+        {
+            // The provinces are bound while still Idle, so the cascade starts once, below.
+            cboProvince.DisplayMember = "provincename";
+            cboProvince.ValueMember = "provinceid";
+            cboProvince.DataSource = db.SelectProvince();
+
+            gvIncome.DataSource = db.SelectTopic("1");
+
+            m_screenMode = eScreenMode.Edit;
+            RefreshAmphur();
+        }
+
+        private void RefreshAmphur()
+        {
+            cboAumphur.DisplayMember = "aumphurname";
+            cboAumphur.ValueMember = "aumphurid";
+            cboAumphur.DataSource = db.SelectAmphur(Convert.ToInt32(cboProvince.SelectedValue));
+        }
+
+        private void RefreshTambon()
+        {
+            cboTambon.DisplayMember = "tambonname";
+            cboTambon.ValueMember = "tambonid";
+            cboTambon.DataSource = db.SelectTambon(Convert.ToInt32(cboAumphur.SelectedValue));
+        }
+
         private void btnDelete_Click(object sender, EventArgs e)
         {
             if (GMessage.MessageComfirm("คุณต้องการลบข้อมูล ใช่หรือไม่?") == DialogResult.Yes)

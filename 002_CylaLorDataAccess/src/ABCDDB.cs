@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 
-using LANVINEX.UTL;
+using GRM.UTL;
 
 namespace CylaLor.DataAccess
 {
