@@ -50,7 +50,7 @@ namespace CylaLor
         {
             if (GMessage.MessageComfirm("คุณต้องการลบข้อมูล ใช่หรือไม่?") == DialogResult.Yes)
             {
-                db.DeleteTransaction(Convert.ToInt32(cboTambon.SelectedValue), txtHome.Text, dtpDate.Value);
+                db.DeleteTransaction(Convert.ToInt32(cboTambon.SelectedValue), txtMooban.Text, txtHome.Text, dtpDate.Value);
 
                 // Yes tells the caller the entry was deleted.
                 DialogResult = DialogResult.Yes;
@@ -92,7 +92,7 @@ namespace CylaLor
         {
             DataGridView dgv=((DataGridView)sender);
             // A cell left blank is stored as 0.0.
-            if (dgv.Rows[e.RowIndex].Cells[2].Value.ToString() == "")
+            if (Convert.ToString(dgv.Rows[e.RowIndex].Cells[2].Value) == "")
                 dgv.Rows[e.RowIndex].Cells[2].Value = 0.0;
         }
 

@@ -613,13 +613,16 @@ order by t.topicid";
         #endregion
 
         #region Delete
-        public void DeleteTransaction(int iTambonid, string iHome, DateTime dtDateInput)
+        public void DeleteTransaction(int iTambonid, string strMooban, string iHome, DateTime dtDateInput)
         {
-            string strDelete = "DELETE FROM transaction_home where tambonid = @tambonid and homeid = @homeid and valuedate = @valuedate";
+            string strDelete = "DELETE FROM transaction_home where tambonid = @tambonid and mooban = @mooban and homeid = @homeid and valuedate = @valuedate";
 
             OleDbCommand cmdDB = new OleDbCommand(strDelete, m_oleCon);
             cmdDB.Parameters.Add("@tambonid", OleDbType.VarChar).Value = iTambonid;
-            cmdDB.Parameters.Add("@homeid", OleDbType.VarChar).Value = iHome;
+            strMooban = "00000" + strMooban;
+            cmdDB.Parameters.Add("@mooban", OleDbType.VarChar).Value = strMooban.Substring(strMooban.Length - 3, 3);
+            iHome = "00000" + iHome;
+            cmdDB.Parameters.Add("@homeid", OleDbType.VarChar).Value = iHome.Substring(iHome.Length - 5, 5);
             cmdDB.Parameters.Add("@valuedate", OleDbType.VarChar).Value = dtDateInput.ToString("yyyyMMdd");
 
             cmdDB.ExecuteNonQuery();

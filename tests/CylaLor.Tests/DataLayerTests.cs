@@ -122,18 +122,20 @@ namespace CylaLor.Tests
         }
 
         [Fact]
-        public void DeleteRemovesOnlyThatHomesEntriesOfThatDate()
+        public void DeleteRemovesOnlyThatMoobansHomesEntriesOfThatDate()
         {
             Insert("4", "12", 1, 100, m_dtMarch);
             Insert("4", "12", 2, 20, m_dtMarch);
             Insert("4", "12", 1, 25, m_dtMarch.AddDays(1));
             Insert("4", "13", 1, 50, m_dtMarch);
+            Insert("5", "12", 1, 60, m_dtMarch);
 
-            m_db.DeleteTransaction(2, "00012", m_dtMarch);
+            m_db.DeleteTransaction(2, "4", "12", m_dtMarch);
 
             Assert.Empty(m_db.SelectTopicEdit(2, "004", "1", "00012", m_dtMarch).Rows);
             Assert.Single(m_db.SelectTopicEdit(2, "004", "1", "00012", m_dtMarch.AddDays(1)).Rows);
             Assert.Single(m_db.SelectTopicEdit(2, "004", "1", "00013", m_dtMarch).Rows);
+            Assert.Single(m_db.SelectTopicEdit(2, "005", "1", "00012", m_dtMarch).Rows);
         }
     }
 }
