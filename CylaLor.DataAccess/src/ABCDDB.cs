@@ -89,12 +89,12 @@ namespace CylaLor.DataAccess
             return oleDS.Tables[0];
         }
 
-        public DataTable SelectTambon(int iAumpherid)
+        public DataTable SelectTambon(int iAumphurid)
         {
             string strSQL = "SELECT * FROM tambon where aumphurid=@aumphurid";
 
             OleDbDataAdapter oleDA = new OleDbDataAdapter(strSQL, m_oleCon);
-            oleDA.SelectCommand.Parameters.Add("@aumphurid", OleDbType.Integer).Value = iAumpherid;
+            oleDA.SelectCommand.Parameters.Add("@aumphurid", OleDbType.Integer).Value = iAumphurid;
             DataSet oleDS = new DataSet();
             oleDA.Fill(oleDS);
 
@@ -157,7 +157,7 @@ namespace CylaLor.DataAccess
 
         #region Select Header
 
-        public DataTable SelectHeader(int iTambon, string strMooban, string iHome, DateTime dtDateInput)
+        public DataTable SelectHeader(int iTambon, string strMooban, string strHome, DateTime dtDateInput)
         {
             string strSQL =
                 @"SELECT TOP 1 t.*,tb.sampling,tb.total FROM  
@@ -170,7 +170,7 @@ and valuedate=@valuedate";
             OleDbDataAdapter oleDA = new OleDbDataAdapter(strSQL, m_oleCon);
             oleDA.SelectCommand.Parameters.Add("@tambonid", OleDbType.Integer).Value = iTambon;
             oleDA.SelectCommand.Parameters.Add("@mooban", OleDbType.VarChar).Value = strMooban;
-            oleDA.SelectCommand.Parameters.Add("@homeid", OleDbType.VarChar).Value = iHome;
+            oleDA.SelectCommand.Parameters.Add("@homeid", OleDbType.VarChar).Value = strHome;
             oleDA.SelectCommand.Parameters.Add("@valuedate", OleDbType.VarChar).Value = dtDateInput.ToString("yyyyMMdd");
 
             DataSet oleDS = new DataSet();
@@ -179,7 +179,7 @@ and valuedate=@valuedate";
             return oleDS.Tables[0];
         }
 
-        public DataTable SelectHeaderReport(int iTambon, string strMooban, string iHome)
+        public DataTable SelectHeaderReport(int iTambon, string strMooban, string strHome)
         {
             string strSQL =
             @"
@@ -198,7 +198,7 @@ and t.homeid = @homeid ";
             OleDbDataAdapter oleDA = new OleDbDataAdapter(strSQL, m_oleCon);
             oleDA.SelectCommand.Parameters.Add("@tambonid", OleDbType.Integer).Value = iTambon;
             oleDA.SelectCommand.Parameters.Add("@mooban", OleDbType.VarChar).Value = strMooban;
-            oleDA.SelectCommand.Parameters.Add("@homeid", OleDbType.VarChar).Value = iHome;
+            oleDA.SelectCommand.Parameters.Add("@homeid", OleDbType.VarChar).Value = strHome;
 
             DataSet oleDS = new DataSet();
             oleDA.Fill(oleDS);
@@ -258,13 +258,13 @@ where t.tambonid = @tambonid";
         #region Select DataGrid
         #region SelectTopic By Grid Insert
 
-        public DataTable SelectTopic(string iTopicType)
+        public DataTable SelectTopic(string strTopicType)
         {
             string strSQL =
                 @"SELECT 0 AS [No],'' AS [amount],* FROM topic where topictype = @topictype order by topicorder";
 
             OleDbDataAdapter oleDA = new OleDbDataAdapter(strSQL, m_oleCon);
-            oleDA.SelectCommand.Parameters.Add("@topictype", OleDbType.VarChar).Value = iTopicType;
+            oleDA.SelectCommand.Parameters.Add("@topictype", OleDbType.VarChar).Value = strTopicType;
 
             DataSet oleDS = new DataSet();
             oleDA.Fill(oleDS);
@@ -275,7 +275,7 @@ where t.tambonid = @tambonid";
 
         #region SelectTopicEdit By Grid Edit
 
-        public DataTable SelectTopicEdit(int iTambonid, string strMooban, string iTopicType, string strHome, DateTime dtDateInput)
+        public DataTable SelectTopicEdit(int iTambonid, string strMooban, string strTopicType, string strHome, DateTime dtDateInput)
         {
             string strSQL =
 @"
@@ -293,7 +293,7 @@ order by tp.topicorder";
 
             OleDbDataAdapter oleDA = new OleDbDataAdapter(strSQL, m_oleCon);
             oleDA.SelectCommand.Parameters.Add("@tambonid", OleDbType.VarChar).Value = iTambonid;
-            oleDA.SelectCommand.Parameters.Add("@topictype", OleDbType.VarChar).Value = iTopicType;
+            oleDA.SelectCommand.Parameters.Add("@topictype", OleDbType.VarChar).Value = strTopicType;
             oleDA.SelectCommand.Parameters.Add("@mooban", OleDbType.VarChar).Value = strMooban;
             oleDA.SelectCommand.Parameters.Add("@homeid", OleDbType.VarChar).Value = strHome;
             oleDA.SelectCommand.Parameters.Add("@valuedate", OleDbType.VarChar).Value = dtDateInput.ToString("yyyyMMdd");
@@ -304,7 +304,7 @@ order by tp.topicorder";
             return oleDS.Tables[0];
         }
 
-        public DataTable SelectTopicEditAll(int iTambonid, string strMooban, string strHome, string dtDateInput)
+        public DataTable SelectTopicEditAll(int iTambonid, string strMooban, string strHome, string strMonthYear)
         {
             string strSQL =
 @"
@@ -323,7 +323,7 @@ order by t.topicid";
             oleDA.SelectCommand.Parameters.Add("@tambonid", OleDbType.VarChar).Value = iTambonid;
             oleDA.SelectCommand.Parameters.Add("@mooban", OleDbType.VarChar).Value = strMooban;
             oleDA.SelectCommand.Parameters.Add("@homeid", OleDbType.VarChar).Value = strHome;
-            oleDA.SelectCommand.Parameters.Add("@valuedate", OleDbType.VarChar).Value = dtDateInput;
+            oleDA.SelectCommand.Parameters.Add("@valuedate", OleDbType.VarChar).Value = strMonthYear;
 
             DataSet oleDS = new DataSet();
             oleDA.Fill(oleDS);
@@ -331,7 +331,7 @@ order by t.topicid";
             return oleDS.Tables[0];
         }
 
-        public DataTable SelectTopicSumMooban(int iTambonid, string strMooban, string dtDateInput)
+        public DataTable SelectTopicSumMooban(int iTambonid, string strMooban, string strMonthYear)
         {
             string strSQL =
 @"
@@ -348,7 +348,7 @@ order by t.topicid";
             OleDbDataAdapter oleDA = new OleDbDataAdapter(strSQL, m_oleCon);
             oleDA.SelectCommand.Parameters.Add("@tambonid", OleDbType.VarChar).Value = iTambonid;
             oleDA.SelectCommand.Parameters.Add("@mooban", OleDbType.VarChar).Value = strMooban;
-            oleDA.SelectCommand.Parameters.Add("@valuedate", OleDbType.VarChar).Value = dtDateInput;
+            oleDA.SelectCommand.Parameters.Add("@valuedate", OleDbType.VarChar).Value = strMonthYear;
 
             DataSet oleDS = new DataSet();
             oleDA.Fill(oleDS);
@@ -356,7 +356,7 @@ order by t.topicid";
             return oleDS.Tables[0];
         }
 
-        public DataTable SelectTopicEditTambon(int iTambonid, string dtDateInput)
+        public DataTable SelectTopicEditTambon(int iTambonid, string strMonthYear)
         {
             string strSQL =
 @"
@@ -371,7 +371,7 @@ order by t.topicid";
 
             OleDbDataAdapter oleDA = new OleDbDataAdapter(strSQL, m_oleCon);
             oleDA.SelectCommand.Parameters.Add("@tambonid", OleDbType.VarChar).Value = iTambonid;
-            oleDA.SelectCommand.Parameters.Add("@valuedate", OleDbType.VarChar).Value = dtDateInput;
+            oleDA.SelectCommand.Parameters.Add("@valuedate", OleDbType.VarChar).Value = strMonthYear;
 
             DataSet oleDS = new DataSet();
             oleDA.Fill(oleDS);
@@ -492,7 +492,7 @@ group by t.topicid,countMooban
             return oleDS.Tables[0];
         }
 
-        public DataTable SelectTopicEditAVGTambon(int iTambonid, string dtDateInput)
+        public DataTable SelectTopicEditAVGTambon(int iTambonid, string strMonthYear)
         {
             string strSQL =
 @"
@@ -507,7 +507,7 @@ order by t.topicid";
 
             OleDbDataAdapter oleDA = new OleDbDataAdapter(strSQL, m_oleCon);
             oleDA.SelectCommand.Parameters.Add("@tambonid", OleDbType.Integer).Value = iTambonid;
-            oleDA.SelectCommand.Parameters.Add("@valuedate", OleDbType.VarChar).Value = dtDateInput;
+            oleDA.SelectCommand.Parameters.Add("@valuedate", OleDbType.VarChar).Value = strMonthYear;
 
             DataSet oleDS = new DataSet();
             oleDA.Fill(oleDS);
@@ -530,7 +530,7 @@ order by t.topicid";
         #endregion
 
         #region Insert
-        public void InsertTransaction(int iProvinceid, int iAumphurid, int iTambonid, string strMooban, string strHome, int iPeople, double dLand, int topicid, double dAmount, DateTime dDate)
+        public void InsertTransaction(int iProvinceid, int iAumphurid, int iTambonid, string strMooban, string strHome, int iPeople, double dLand, int topicid, double dAmount, DateTime dtDateInput)
         {
             try
             {
@@ -551,7 +551,7 @@ order by t.topicid";
                 cmdDB.Parameters.Add("@land", OleDbType.Double).Value = dLand;
                 cmdDB.Parameters.Add("@topicid", OleDbType.Integer).Value = topicid;
                 cmdDB.Parameters.Add("@amount", OleDbType.Double).Value = dAmount;
-                cmdDB.Parameters.Add("@valuedate", OleDbType.VarChar).Value = dDate.ToString("yyyyMMdd");
+                cmdDB.Parameters.Add("@valuedate", OleDbType.VarChar).Value = dtDateInput.ToString("yyyyMMdd");
                 cmdDB.Parameters.Add("@createdate", OleDbType.Date).Value = System.DateTime.Now;
                 cmdDB.ExecuteNonQuery();
             }
@@ -613,7 +613,7 @@ order by t.topicid";
         #endregion
 
         #region Delete
-        public void DeleteTransaction(int iTambonid, string strMooban, string iHome, DateTime dtDateInput)
+        public void DeleteTransaction(int iTambonid, string strMooban, string strHome, DateTime dtDateInput)
         {
             string strDelete = "DELETE FROM transaction_home where tambonid = @tambonid and mooban = @mooban and homeid = @homeid and valuedate = @valuedate";
 
@@ -621,8 +621,8 @@ order by t.topicid";
             cmdDB.Parameters.Add("@tambonid", OleDbType.VarChar).Value = iTambonid;
             strMooban = "00000" + strMooban;
             cmdDB.Parameters.Add("@mooban", OleDbType.VarChar).Value = strMooban.Substring(strMooban.Length - 3, 3);
-            iHome = "00000" + iHome;
-            cmdDB.Parameters.Add("@homeid", OleDbType.VarChar).Value = iHome.Substring(iHome.Length - 5, 5);
+            strHome = "00000" + strHome;
+            cmdDB.Parameters.Add("@homeid", OleDbType.VarChar).Value = strHome.Substring(strHome.Length - 5, 5);
             cmdDB.Parameters.Add("@valuedate", OleDbType.VarChar).Value = dtDateInput.ToString("yyyyMMdd");
 
             cmdDB.ExecuteNonQuery();
