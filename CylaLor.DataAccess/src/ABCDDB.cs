@@ -61,7 +61,7 @@ namespace CylaLor.DataAccess
 
         public DataTable SelectAmphur(int iProvinceid)
         {
-            string strSQL = string.Format("SELECT * FROM aumphur where provinceid = @provinceid");
+            string strSQL = "SELECT * FROM aumphur where provinceid = @provinceid";
 
             OleDbDataAdapter oleDA = new OleDbDataAdapter(strSQL, m_oleCon);
             oleDA.SelectCommand.Parameters.Add("@provinceid", OleDbType.Integer).Value = iProvinceid;
@@ -80,7 +80,7 @@ namespace CylaLor.DataAccess
         //การเลือกจากอำเภอ
         public DataTable SelectAmphurAll()
         {
-            string strSQL = string.Format("SELECT * FROM aumphur");
+            string strSQL = "SELECT * FROM aumphur";
 
             OleDbDataAdapter oleDA = new OleDbDataAdapter(strSQL, m_oleCon);
             DataSet oleDS = new DataSet();
@@ -430,13 +430,13 @@ FROM (
         public int SelectCountMoobanTambon(int iTambonid)
         {
             string strSQL =
-                string.Format(@"
+                @"
 SELECT COUNT(1) as counthomeid 
 FROM (
     SELECT distinct mooban 
     FROM  transaction_home  
     WHERE tambonid = @tambonid  
-) res");
+) res";
 
             OleDbDataAdapter oleDA = new OleDbDataAdapter(strSQL, m_oleCon);
             oleDA.SelectCommand.Parameters.Add("@tambonid", OleDbType.Integer).Value = iTambonid;
