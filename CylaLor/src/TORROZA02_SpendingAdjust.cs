@@ -99,30 +99,30 @@ namespace CylaLor
         private void txtMooban_KeyPress(object sender, KeyPressEventArgs e)
         {
             int i = 0;
-            // Key code 8 is Backspace, which is let through so digits can still be erased; any
+            // Backspace is let through so digits can still be erased; any
             // other key is kept only if that single character parses as an int.
-            if (e.KeyChar != 8)
+            if (e.KeyChar != (char)Keys.Back)
                 e.Handled = !int.TryParse(e.KeyChar.ToString(), out i);
         }
 
         private void txtHome_KeyPress(object sender, KeyPressEventArgs e)
         {
             int i = 0;
-            if (e.KeyChar != 8)
+            if (e.KeyChar != (char)Keys.Back)
                 e.Handled = !int.TryParse(e.KeyChar.ToString(), out i);
         }
       
         private void txtPeople_KeyPress(object sender, KeyPressEventArgs e)
         {
             int i = 0;
-            if (e.KeyChar != 8)
+            if (e.KeyChar != (char)Keys.Back)
                 e.Handled = !int.TryParse(e.KeyChar.ToString(), out i);
         }
 
         private void txtTotal_KeyPress(object sender, KeyPressEventArgs e)
         {
             int i = 0;
-            if (e.KeyChar != 8)
+            if (e.KeyChar != (char)Keys.Back)
                 e.Handled = !int.TryParse(e.KeyChar.ToString(), out i);
         }
 
@@ -137,7 +137,7 @@ namespace CylaLor
             double x;
             // A lone '.' would not parse as a double, so it is exempted here; the whole text is
             // checked when the field loses focus.
-            if (e.KeyChar != 8 && e.KeyChar != '.')
+            if (e.KeyChar != (char)Keys.Back && e.KeyChar != '.')
                 e.Handled = !double.TryParse(e.KeyChar.ToString(), out x);
         }
 
