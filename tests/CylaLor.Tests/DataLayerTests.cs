@@ -6,7 +6,7 @@ using Xunit;
 namespace CylaLor.Tests
 {
     /// <summary>
-    /// The data layer's jobs through ABCDDB, on entries of tambon 2 (ช้างเผือก, aumphur 1,
+    /// The data layer's public calls through ABCDDB, on entries of tambon 2 (ช้างเผือก, aumphur 1,
     /// province 1) that each test inserts.
     /// </summary>
     public class DataLayerTests : TestDatabase
